@@ -76,7 +76,7 @@ namespace com.bratanix {
         {
           // For digits 3 to 7, the first digit chooses between the 'A'+d and 'K'+d letter sets for
           // each position.
-          case 3:  bl = Array.IndexOf(new int[]{0,1,2,4},firstcode)>=0; break;
+          case 3:  bl = Array.IndexOf(new int[]{0,1,2,3},firstcode)>=0; break;
           case 4:  bl = Array.IndexOf(new int[]{0,4,7,8},firstcode)>=0; break;
           case 5:  bl = Array.IndexOf(new int[]{0,1,4,5,9},firstcode)>=0; break;
           case 6:  bl = Array.IndexOf(new int[]{0,2,5,6,7},firstcode)>=0; break;
