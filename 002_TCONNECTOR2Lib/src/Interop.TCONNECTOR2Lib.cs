@@ -281,6 +281,56 @@ namespace TCONNECTOR2Lib
 			}
 		}
 
+		event _ITConnectorEvents_OnDataEventHandler _ITConnectorEvents_Event.OnData
+		{
+			add { this.add_OnData(value); }
+			remove { this.remove_OnData(value); }
+		}
+
+		event _ITConnectorEvents_OnCloseEventHandler _ITConnectorEvents_Event.OnClose
+		{
+			add { this.add_OnClose(value); }
+			remove { this.remove_OnClose(value); }
+		}
+
+		event _ITConnectorEvents_OnErrorEventHandler _ITConnectorEvents_Event.OnError
+		{
+			add { this.add_OnError(value); }
+			remove { this.remove_OnError(value); }
+		}
+
+		event _ITConnectorEvents_OnStatusChangeEventHandler _ITConnectorEvents_Event.OnStatusChange
+		{
+			add { this.add_OnStatusChange(value); }
+			remove { this.remove_OnStatusChange(value); }
+		}
+
+		/// <summary>
+		/// Detaches every sink still in the list and releases the connection point. Only Dispose calls
+		/// it: as a plain method it is no destructor, so the garbage collector never does.
+		/// </summary>
+		private void Finalize()
+		{
+			Monitor.Enter(this);
+			try
+			{
+				if (this.m_ConnectionPoint != null)
+				{
+					foreach (_ITConnectorEvents_SinkHelper esh in this.m_aEventSinkHelpers)
+					{
+						this.m_ConnectionPoint.Unadvise(esh.m_dwCookie);
+					}
+					Marshal.ReleaseComObject((object)this.m_ConnectionPoint);
+					this.m_ConnectionPoint = (IConnectionPoint)null;
+					this.m_aEventSinkHelpers = (ArrayList)null;
+				}
+			}
+			finally
+			{
+				Monitor.Exit(this);
+			}
+		}
+
 		public _ITConnectorEvents_EventProvider(object container)
 		{
 			// The cast throws if container does not implement IConnectionPointContainer.

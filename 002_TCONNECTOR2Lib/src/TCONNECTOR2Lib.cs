@@ -162,6 +162,33 @@ namespace TCONNECTOR2Lib
   }
 
   /// <summary>
+  /// The connector's coclass interface: new TConnector2() creates a TConnector2Class.
+  /// </summary>
+  [global::System.Runtime.InteropServices.ComImport]
+  [global::System.Runtime.InteropServices.Guid("3891E81E-BA6A-4229-BE1F-C4C943DB801D")]
+  [global::System.Runtime.InteropServices.CoClass(typeof(TConnector2Class))]
+  public interface TConnector2 : ITConnector, _ITConnectorEvents_Event
+  {
+  }
+
+  /// <summary>
+  /// The connector's events as .NET events; _ITConnectorEvents_EventProvider connects them to the
+  /// _ITConnectorEvents connection point.
+  /// </summary>
+  [global::System.Runtime.InteropServices.ComEventInterface(typeof(_ITConnectorEvents), typeof(_ITConnectorEvents_EventProvider))]
+  [global::System.Runtime.InteropServices.ComVisible(false)]
+  public interface _ITConnectorEvents_Event
+  {
+    event _ITConnectorEvents_OnDataEventHandler OnData;
+
+    event _ITConnectorEvents_OnCloseEventHandler OnClose;
+
+    event _ITConnectorEvents_OnErrorEventHandler OnError;
+
+    event _ITConnectorEvents_OnStatusChangeEventHandler OnStatusChange;
+  }
+
+  /// <summary>
   /// ClassInterface 0 means no extra class interface is generated, so the members are reached only
   /// through the listed interfaces.
   /// </summary>
@@ -263,6 +290,18 @@ namespace TCONNECTOR2Lib
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern void EscapeZeroBytes([global::System.Runtime.InteropServices.In] bool bEscape);
 
+    [method: global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+    public virtual extern event _ITConnectorEvents_OnDataEventHandler OnData;
+
+    [method: global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+    public virtual extern event _ITConnectorEvents_OnCloseEventHandler OnClose;
+
+    [method: global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+    public virtual extern event _ITConnectorEvents_OnErrorEventHandler OnError;
+
+    [method: global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+    public virtual extern event _ITConnectorEvents_OnStatusChangeEventHandler OnStatusChange;
+
     /// <summary>
     /// These four members come from IInternalConnector, the connector's own callback path. They are
     /// not the events an application subscribes to.
@@ -271,13 +310,13 @@ namespace TCONNECTOR2Lib
     public virtual extern void DataReceived([global::System.Runtime.InteropServices.In] [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string Data);
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-    public virtual extern void OnClose();
+    extern void IInternalConnector.OnClose();
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-    public virtual extern void OnError([global::System.Runtime.InteropServices.In] int hr);
+    extern void IInternalConnector.OnError([global::System.Runtime.InteropServices.In] int hr);
 
     [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-    public virtual extern void OnStatusChange([global::System.Runtime.InteropServices.In] [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)] object vStates);
+    extern void IInternalConnector.OnStatusChange([global::System.Runtime.InteropServices.In] [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)] object vStates);
   }
 
   /// <summary>
