@@ -77,3 +77,24 @@ public class EventProviderTests
     Assert.Empty(cp.Sinks);
   }
 }
+
+public class AxTConnector2Tests
+{
+  [Fact]
+  public void MulticasterRaisesEachEventOnTheControl()
+  {
+    AxTCONNECTOR2Lib.AxTConnector2 control = new AxTCONNECTOR2Lib.AxTConnector2();
+    List<object> got = new List<object>();
+    control.OnData += (sender, e) => got.Add(new object[] { sender, e.data });
+    control.OnClose += (sender, e) => got.Add(new object[] { sender, "closed" });
+    control.OnError += (sender, e) => got.Add(new object[] { sender, e.hr });
+    control.OnStatusChange += (sender, e) => got.Add(new object[] { sender, e.vStates });
+    int[] states = { 2004 };
+    _ITConnectorEvents sink = new AxTCONNECTOR2Lib.AxTConnector2EventMulticaster(control);
+    sink.OnData("abc");
+    sink.OnClose();
+    sink.OnError(-5);
+    sink.OnStatusChange(states);
+    Assert.Equal(new object[] { new object[] { control, "abc" }, new object[] { control, "closed" }, new object[] { control, -5 }, new object[] { control, states } }, got);
+  }
+}
