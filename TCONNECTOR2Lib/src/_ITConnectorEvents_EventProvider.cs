@@ -5,7 +5,7 @@ using System.Threading;
 using System;
 namespace TCONNECTOR2Lib
 {
-	internal sealed partial class _ITConnectorEvents_EventProvider : _ITConnectorEvents_Event, IDisposable
+	internal sealed class _ITConnectorEvents_EventProvider : _ITConnectorEvents_Event, IDisposable
 	{
 		private IConnectionPointContainer m_ConnectionPointContainer;
 		private ArrayList m_aEventSinkHelpers;
