@@ -84,7 +84,7 @@ namespace TCONNECTOR2Lib
 					for (int index = 0; index < count; ++index)
 					{
 						_ITConnectorEvents_SinkHelper esh = (_ITConnectorEvents_SinkHelper)this.m_aEventSinkHelpers[index];
-						if (esh.m_OnDataDelegate != null && esh.m_OnDataDelegate.Equals((object)value))
+						if (esh.m_OnDataDelegate != null && esh.m_OnDataDelegate.Equals(value))
 						{
 							this.m_aEventSinkHelpers.RemoveAt(index);
 							this.m_ConnectionPoint.Unadvise(esh.m_dwCookie);
@@ -93,11 +93,11 @@ namespace TCONNECTOR2Lib
 							// is released only after the last sink of any kind is removed.
 							if (count == 1)
 							{
-								Marshal.ReleaseComObject((object)this.m_ConnectionPoint);
+								Marshal.ReleaseComObject(this.m_ConnectionPoint);
 								// Nulling both fields makes the next add call Init again and look
 								// up a fresh connection point.
-								this.m_ConnectionPoint = (IConnectionPoint)null;
-								this.m_aEventSinkHelpers = (ArrayList)null;
+								this.m_ConnectionPoint = null;
+								this.m_aEventSinkHelpers = null;
 								break;
 							}
 							// Break right after RemoveAt so the loop never reaches the
@@ -139,7 +139,7 @@ namespace TCONNECTOR2Lib
 		
 		public void remove_OnClose(_ITConnectorEvents_OnCloseEventHandler value)
 		{
-			Monitor.Enter((object)this);
+			Monitor.Enter(this);
 			try
 			{
 				if (this.m_aEventSinkHelpers != null)
@@ -148,15 +148,15 @@ namespace TCONNECTOR2Lib
 					for (int index = 0; index < count; ++index)
 					{
 						_ITConnectorEvents_SinkHelper esh = (_ITConnectorEvents_SinkHelper)this.m_aEventSinkHelpers[index];
-						if (esh.m_OnCloseDelegate != null && esh.m_OnCloseDelegate.Equals((object)value))
+						if (esh.m_OnCloseDelegate != null && esh.m_OnCloseDelegate.Equals(value))
 						{
 							this.m_aEventSinkHelpers.RemoveAt(index);
 							this.m_ConnectionPoint.Unadvise(esh.m_dwCookie);
 							if (count == 1)
 							{
-								Marshal.ReleaseComObject((object)this.m_ConnectionPoint);
-								this.m_ConnectionPoint = (IConnectionPoint)null;
-								this.m_aEventSinkHelpers = (ArrayList)null;
+								Marshal.ReleaseComObject(this.m_ConnectionPoint);
+								this.m_ConnectionPoint = null;
+								this.m_aEventSinkHelpers = null;
 								break;
 							}
 							break;
@@ -166,14 +166,14 @@ namespace TCONNECTOR2Lib
 			}
 			finally
 			{
-				Monitor.Exit((object)this);
+				Monitor.Exit(this);
 			}
 		}
 		
 
 		public void add_OnError(_ITConnectorEvents_OnErrorEventHandler value)
 		{
-			Monitor.Enter((object)this);
+			Monitor.Enter(this);
 			try
 			{
 				if (this.m_ConnectionPoint == null)
@@ -182,20 +182,20 @@ namespace TCONNECTOR2Lib
 				}
 				int cookie = 0;
 				_ITConnectorEvents_SinkHelper esh = new _ITConnectorEvents_SinkHelper();
-				this.m_ConnectionPoint.Advise((object)esh, out cookie);
+				this.m_ConnectionPoint.Advise(esh, out cookie);
 				esh.m_dwCookie = cookie;
 				esh.m_OnErrorDelegate = value;
-				this.m_aEventSinkHelpers.Add((object)esh);
+				this.m_aEventSinkHelpers.Add(esh);
 			}
 			finally
 			{
-				Monitor.Exit((object)this);
+				Monitor.Exit(this);
 			}
 		}
 		
 		public void remove_OnError(_ITConnectorEvents_OnErrorEventHandler value)
 		{
-			Monitor.Enter((object)this);
+			Monitor.Enter(this);
 			try
 			{
 				if (this.m_aEventSinkHelpers != null)
@@ -204,15 +204,15 @@ namespace TCONNECTOR2Lib
 					for (int index = 0; index < count; ++index)
 					{
 						_ITConnectorEvents_SinkHelper esh = (_ITConnectorEvents_SinkHelper)this.m_aEventSinkHelpers[index];
-						if (esh.m_OnErrorDelegate != null && esh.m_OnErrorDelegate.Equals((object)value))
+						if (esh.m_OnErrorDelegate != null && esh.m_OnErrorDelegate.Equals(value))
 						{
 							this.m_aEventSinkHelpers.RemoveAt(index);
 							this.m_ConnectionPoint.Unadvise(esh.m_dwCookie);
 							if (count == 1)
 							{
-								Marshal.ReleaseComObject((object)this.m_ConnectionPoint);
-								this.m_ConnectionPoint = (IConnectionPoint)null;
-								this.m_aEventSinkHelpers = (ArrayList)null;
+								Marshal.ReleaseComObject(this.m_ConnectionPoint);
+								this.m_ConnectionPoint = null;
+								this.m_aEventSinkHelpers = null;
 								break;
 							}
 							break;
@@ -222,13 +222,13 @@ namespace TCONNECTOR2Lib
 			}
 			finally
 			{
-				Monitor.Exit((object)this);
+				Monitor.Exit(this);
 			}
 		}
 		
 		public void add_OnStatusChange(_ITConnectorEvents_OnStatusChangeEventHandler value)
 		{
-			Monitor.Enter((object)this);
+			Monitor.Enter(this);
 			try
 			{
 				if (this.m_ConnectionPoint == null)
@@ -237,20 +237,20 @@ namespace TCONNECTOR2Lib
 				}
 				int cookie = 0;
 				_ITConnectorEvents_SinkHelper esh = new _ITConnectorEvents_SinkHelper();
-				this.m_ConnectionPoint.Advise((object)esh, out cookie);
+				this.m_ConnectionPoint.Advise(esh, out cookie);
 				esh.m_dwCookie = cookie;
 				esh.m_OnStatusChangeDelegate = value;
-				this.m_aEventSinkHelpers.Add((object)esh);
+				this.m_aEventSinkHelpers.Add(esh);
 			}
 			finally
 			{
-				Monitor.Exit((object)this);
+				Monitor.Exit(this);
 			}
 		}
 		
 		public void remove_OnStatusChange(_ITConnectorEvents_OnStatusChangeEventHandler value)
 		{
-			Monitor.Enter((object)this);
+			Monitor.Enter(this);
 			try
 			{
 				if (this.m_aEventSinkHelpers != null)
@@ -259,15 +259,15 @@ namespace TCONNECTOR2Lib
 					for (int index = 0; index < count; ++index)
 					{
 						_ITConnectorEvents_SinkHelper esh = (_ITConnectorEvents_SinkHelper)this.m_aEventSinkHelpers[index];
-						if (esh.m_OnStatusChangeDelegate != null && esh.m_OnStatusChangeDelegate.Equals((object)value))
+						if (esh.m_OnStatusChangeDelegate != null && esh.m_OnStatusChangeDelegate.Equals(value))
 						{
 							this.m_aEventSinkHelpers.RemoveAt(index);
 							this.m_ConnectionPoint.Unadvise(esh.m_dwCookie);
 							if (count == 1)
 							{
-								Marshal.ReleaseComObject((object)this.m_ConnectionPoint);
-								this.m_ConnectionPoint = (IConnectionPoint)null;
-								this.m_aEventSinkHelpers = (ArrayList)null;
+								Marshal.ReleaseComObject(this.m_ConnectionPoint);
+								this.m_ConnectionPoint = null;
+								this.m_aEventSinkHelpers = null;
 								break;
 							}
 							break;
@@ -277,7 +277,7 @@ namespace TCONNECTOR2Lib
 			}
 			finally
 			{
-				Monitor.Exit((object)this);
+				Monitor.Exit(this);
 			}
 		}
 
@@ -320,9 +320,9 @@ namespace TCONNECTOR2Lib
 					{
 						this.m_ConnectionPoint.Unadvise(esh.m_dwCookie);
 					}
-					Marshal.ReleaseComObject((object)this.m_ConnectionPoint);
-					this.m_ConnectionPoint = (IConnectionPoint)null;
-					this.m_aEventSinkHelpers = (ArrayList)null;
+					Marshal.ReleaseComObject(this.m_ConnectionPoint);
+					this.m_ConnectionPoint = null;
+					this.m_aEventSinkHelpers = null;
 				}
 			}
 			finally
