@@ -18,26 +18,8 @@ namespace TCONNECTOR2Lib
 		private void Init()
 		{
 			IConnectionPoint cp = null;
-			Guid tmp = new Guid(new byte[]
-			{
-				54,
-				2,
-				200,
-				100,
-				157,
-				0,
-				15,
-				75,
-				130,
-				155,
-				250,
-				92,
-				199,
-				24,
-				74,
-				96
-			});
-			this.m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out cp);
+			Guid iid = typeof(_ITConnectorEvents).GUID;
+			this.m_ConnectionPointContainer.FindConnectionPoint(ref iid, out cp);
 
 			this.m_ConnectionPoint = cp;
 			this.m_aEventSinkHelpers = new ArrayList();
