@@ -5,7 +5,7 @@ namespace TCONNECTOR2Lib
   /// order follows the declaration order, so members must not be reordered, inserted or removed.
   /// Each DispId must also keep matching the type library.
   /// </summary>
-  [global::System.Runtime.InteropServices.TypeLibType((short)4160)]
+  [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FDual | global::System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
   [global::System.Runtime.InteropServices.ComImport]
   [global::System.Runtime.InteropServices.Guid("3891E81E-BA6A-4229-BE1F-C4C943DB801D")]
   public interface ITConnector
@@ -113,11 +113,11 @@ namespace TCONNECTOR2Lib
   }
 
   /// <summary>
-  /// This is an IUnknown-only interface (InterfaceType 1). It has no DispIds, so the vtable order
+  /// This is an IUnknown-only interface (InterfaceIsIUnknown). It has no DispIds, so the vtable order
   /// is the whole contract and the members must stay in this order.
   /// </summary>
   [global::System.Runtime.InteropServices.Guid("0491C6F0-6E7E-4013-B490-C437D2C5284C")]
-  [global::System.Runtime.InteropServices.InterfaceType((short)1)]
+  [global::System.Runtime.InteropServices.InterfaceType(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
   [global::System.Runtime.InteropServices.ComImport]
   public interface IInternalConnector
   {
@@ -131,13 +131,13 @@ namespace TCONNECTOR2Lib
   }
 
   /// <summary>
-  /// Event source as a pure dispinterface (InterfaceType 2). The connector fires events by DispId,
+  /// Event source as a pure dispinterface (InterfaceIsIDispatch). The connector fires events by DispId,
   /// so these ids must match what it raises, while names and order do not matter.
   /// </summary>
   [global::System.Runtime.InteropServices.Guid("64C80236-009D-4B0F-829B-FA5CC7184A60")]
   [global::System.Runtime.InteropServices.ComImport]
-  [global::System.Runtime.InteropServices.InterfaceType((short)2)]
-  [global::System.Runtime.InteropServices.TypeLibType((short)4096)]
+  [global::System.Runtime.InteropServices.InterfaceType(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
+  [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
   public interface _ITConnectorEvents
   {
     /// <summary>
@@ -189,13 +189,13 @@ namespace TCONNECTOR2Lib
   }
 
   /// <summary>
-  /// ClassInterface 0 means no extra class interface is generated, so the members are reached only
+  /// ClassInterfaceType.None means no extra class interface is generated, so the members are reached only
   /// through the listed interfaces.
   /// </summary>
   [global::System.Runtime.InteropServices.Guid("126C289A-607B-4251-BF31-1555A5951948")]
-  [global::System.Runtime.InteropServices.ClassInterface((short)0)]
+  [global::System.Runtime.InteropServices.ClassInterface(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
   [global::System.Runtime.InteropServices.ComSourceInterfaces("TCONNECTOR2Lib._ITConnectorEvents\0\0")]
-  [global::System.Runtime.InteropServices.TypeLibType((short)2)]
+  [global::System.Runtime.InteropServices.TypeLibType(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
   [global::System.Runtime.InteropServices.ComImport]
   public class TConnector2Class : ITConnector, TConnector2, _ITConnectorEvents_Event, IInternalConnector
   {
