@@ -394,14 +394,14 @@ namespace TCONNECTOR2Lib
     /// </summary>
     public int m_dwCookie;
 
-    public void OnData([global::System.Runtime.InteropServices.In] [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string a)
+    public void OnData([global::System.Runtime.InteropServices.In] [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.BStr)] string Data)
     {
       // The field is copied to a local first. If a handler is removed on another thread between
       // the null test and the call, the call still uses a non-null delegate instead of throwing.
       _ITConnectorEvents_OnDataEventHandler onDataDelegate = m_OnDataDelegate;
       if (onDataDelegate != null)
       {
-        onDataDelegate(a);
+        onDataDelegate(Data);
       }
     }
 
@@ -415,25 +415,25 @@ namespace TCONNECTOR2Lib
       }
     }
 
-    public void OnError([global::System.Runtime.InteropServices.In] int a)
+    public void OnError([global::System.Runtime.InteropServices.In] int hr)
     {
       // Same copy-then-test pattern. The HRESULT is passed on untouched, and TranslateErrorNo can
       // turn it into text.
       _ITConnectorEvents_OnErrorEventHandler onErrorDelegate = m_OnErrorDelegate;
       if (onErrorDelegate != null)
       {
-        onErrorDelegate(a);
+        onErrorDelegate(hr);
       }
     }
 
-    public void OnStatusChange([global::System.Runtime.InteropServices.In] [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)] object a)
+    public void OnStatusChange([global::System.Runtime.InteropServices.In] [global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.Struct)] object vStates)
     {
       // Same copy-then-test pattern. The VARIANT is passed through as the boxed object and can be
       // read with GetStateArraySize and GetStateFromArray.
       _ITConnectorEvents_OnStatusChangeEventHandler onStatusChangeDelegate = m_OnStatusChangeDelegate;
       if (onStatusChangeDelegate != null)
       {
-        onStatusChangeDelegate(a);
+        onStatusChangeDelegate(vStates);
       }
     }
 
