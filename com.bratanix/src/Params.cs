@@ -47,7 +47,7 @@ namespace com.bratanix
       }
     }
 
-    [Category(CTG_MISC), DefaultValue(120), DisplayName("Χρόνος εγκυρότητας του barcode")]
+    [Category(CTG_MISC), DefaultValue(DEF_TIMESPAN), DisplayName("Χρόνος εγκυρότητας του barcode")]
     [Description("Για τόσα λεπτά θα επιτρέπεται η ελεύθερη έξοδος με την απόδειξη")]
     public int Time
     {
